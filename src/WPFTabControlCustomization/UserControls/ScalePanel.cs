@@ -8,7 +8,7 @@ namespace WPFTabControlCustomization.UserControls
     public class ScalePanel : Panel
     {
         public static readonly DependencyProperty ScaleXProperty =
-            DependencyProperty.Register("ScaleX", typeof(double), typeof(ScalePanel), new PropertyMetadata((double)1.0, new PropertyChangedCallback(ScaleXChanged)));
+            DependencyProperty.Register("ScaleX", typeof(double), typeof(ScalePanel), new PropertyMetadata(1.0, new PropertyChangedCallback(ScaleXChanged)));
 
         public double ScaleX
         {
@@ -29,7 +29,7 @@ namespace WPFTabControlCustomization.UserControls
         }
 
         public static readonly DependencyProperty ScaleYProperty =
-            DependencyProperty.Register("ScaleY", typeof(double), typeof(ScalePanel), new PropertyMetadata((double)1.0, new PropertyChangedCallback(ScaleYChanged)));
+            DependencyProperty.Register("ScaleY", typeof(double), typeof(ScalePanel), new PropertyMetadata(1.0, new PropertyChangedCallback(ScaleYChanged)));
 
         public double ScaleY
         {
